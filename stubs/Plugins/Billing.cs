@@ -9,6 +9,12 @@ public class INABManager
 	{
 		Debug.Log("Billing: initialized");
 	}
+
+	public static void purchase(string sku)
+	{
+		Debug.Log("Billing: purchase of " + sku + " requested");
+		Debug.Log("Billing: " + sku + " not paid");
+	}
 }
 
 public class INABSListener
