@@ -17,7 +17,6 @@ public static class Program
 	static readonly HashSet<Component> started = new HashSet<Component>();
 	static readonly List<(IEnumerator routine, float due)> coroutines = new List<(IEnumerator, float)>();
 	static double gameTime;
-	static string hitTag;
 
 	public static void Main()
 	{
@@ -61,8 +60,7 @@ public static class Program
 				Frame();
 				return true;
 			case "hit" when words.Length == 2:
-				hitTag = words[1];
-				Frame();
+				Frame(hitTag: words[1]);
 				return true;
 			case "call" when words.Length == 3 || words.Length == 4:
 				return Call(words[1], words[2], words.Skip(3).ToArray());
@@ -99,7 +97,7 @@ public static class Program
 
 	// One frame: Start, FixedUpdate, the trigger, Update, due Invokes and coroutines, OnRenderObject,
 	// then OnGUI: a pass with the click, if any, and the repaint pass that the screen shows.
-	static void Frame(Vector2? click = null)
+	static void Frame(Vector2? click = null, string hitTag = null)
 	{
 		gameTime += frameSeconds * Time.timeScale;
 		Time.time = (float)gameTime;
@@ -114,7 +112,6 @@ public static class Program
 			GameObject ground = GameObject.Find("Ground");
 			foreach (Component c in ground?.components ?? new List<Component>())
 				Send(c, "OnTriggerEnter", collider);
-			hitTag = null;
 		}
 		Each("Update");
 		float now = Time.time + frameSeconds / 2;
