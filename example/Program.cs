@@ -13,7 +13,7 @@ using UnityEngine.UI;
 public static class Program
 {
 	const float frameSeconds = 0.02f;
-	const string usage = "usage: click X Y | key Escape | touch began|moved|ended X Y | tilt X Y Z | hit TAG | call TYPE METHOD [ARG] | wait SECONDS";
+	const string usage = "usage: click X Y | key Escape | touch began|moved|ended X Y [FINGER] | tilt X Y Z | hit TAG | call TYPE METHOD [ARG] | wait SECONDS";
 	static readonly HashSet<Component> started = new HashSet<Component>();
 	static readonly List<(IEnumerator routine, float due)> coroutines = new List<(IEnumerator, float)>();
 	static double gameTime;
@@ -50,9 +50,13 @@ public static class Program
 				Input.keyDown = KeyCode.Escape;
 				Frame();
 				return true;
-			case "touch" when words.Length == 4 && Enum.TryParse(words[1], true, out TouchPhase phase) && phase != TouchPhase.Stationary && !float.IsNaN(n[1] + n[2]):
-				Input.touches.Clear();
-				Input.touches.Add(new Touch { position = new Vector2(n[1], n[2]), phase = phase });
+			case "touch" when (words.Length == 4 || words.Length == 5) && Enum.TryParse(words[1], true, out TouchPhase phase) && phase != TouchPhase.Stationary && !n.Skip(1).Any(float.IsNaN):
+				Touch touch = new Touch { position = new Vector2(n[1], n[2]), phase = phase, fingerId = words.Length == 5 ? (int)n[3] : 0 };
+				int at = Input.touches.FindIndex(t => t.fingerId == touch.fingerId);
+				if (at < 0)
+					Input.touches.Add(touch);
+				else
+					Input.touches[at] = touch;
 				Frame();
 				return true;
 			case "tilt" when words.Length == 4 && numbers:
@@ -135,13 +139,9 @@ public static class Program
 		GUI.shown.Clear();
 		Each("OnGUI");
 		Input.keyDown = null;
-		if (Input.touchCount > 0)
-		{
-			Touch touch = Input.GetTouch(0);
-			Input.touches.Clear();
-			if (touch.phase != TouchPhase.Ended)
-				Input.touches.Add(new Touch { position = touch.position, phase = TouchPhase.Stationary });
-		}
+		Input.touches.RemoveAll(t => t.phase == TouchPhase.Ended);
+		for (int i = 0; i < Input.touchCount; i++)
+			Input.touches[i] = new Touch { position = Input.touches[i].position, fingerId = Input.touches[i].fingerId, phase = TouchPhase.Stationary };
 		if (Application.levelToLoad is int level)
 			Load(level);
 	}
@@ -191,6 +191,7 @@ public static class Program
 		GameObject joystick = Obj("Joystick");
 		Add<GUITexture>(joystick).pixelInset = new Rect(40, 40, 185, 185);
 		GameObject background = Obj("JoystickBG", joystick);
+		background.transform.position = new Vector3 { x = 0.05f, y = 0.05f };
 		Add<GUITexture>(background);
 		Add<JoystickBG>(background);
 		GameObject player = Obj("Player");
@@ -232,12 +233,7 @@ public static class Program
 	// The components of active objects whose parents are active too.
 	static List<Component> Live()
 	{
-		return GameObject.scene.Where(Active).SelectMany(o => o.components).ToList();
-	}
-
-	static bool Active(GameObject o)
-	{
-		return o.activeSelf && (o.transform.parent == null || Active(o.transform.parent.gameObject));
+		return GameObject.scene.Where(o => o.activeInHierarchy).SelectMany(o => o.components).ToList();
 	}
 
 	static void Each(string method)

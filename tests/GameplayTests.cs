@@ -28,6 +28,8 @@ public class GameplayTests
 		// After the crash the back key pauses without freezing game time.
 		Assert.True(p.Shows(10, "texPBG") && p.Shows(12, "texGoBG"));
 		Assert.True(p.Shows(13, "texTitle"));
+		// Each dialogue asks for its interstitial once.
+		Assert.Equal(2, p.Logged("Ads: Heyzap interstitial shown"));
 	}
 
 	[Fact]
@@ -38,14 +40,19 @@ public class GameplayTests
 		int[] knob = { 522, 522, 522, 522, 452, 432, 612, 612, 612 };
 		for (int i = 0; i < knob.Length; i++)
 			Assert.Contains("draw gearTexture 1043 " + knob[i] + " 154 50", p.screens[i + 2]);
+		// The knob keeps following its finger after another finger lifts first.
+		p.Run(Play, TakeOff, "touch began 600 300 0", "touch began 1100 180 1", "touch ended 600 300 0", "touch moved 1100 250 1");
+		Assert.Contains("draw gearTexture 1043 452 154 50", p.screens[6]);
 	}
 
 	[Fact]
 	public void JoystickBackgroundIsSizedAndCentredOnItsParent()
 	{
-		Player p = new Player().Run(Play, TakeOff);
+		Player p = new Player().Run(Play, TakeOff, "wait 0.1");
 		Assert.Contains("guitexture Joystick 40 40 185 185", p.screens[2]);
-		Assert.Contains("guitexture JoystickBG 20 20 225 225", p.screens[2]);
+		// Centred at 20, 20, less its transform offset of 0.05 of the screen, which it keeps.
+		Assert.Contains("guitexture JoystickBG -44 -16 225 225", p.screens[2]);
+		Assert.Contains("guitexture JoystickBG -44 -16 225 225", p.screens[3]);
 	}
 
 	[Fact]

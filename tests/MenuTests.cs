@@ -27,6 +27,7 @@ public class MenuTests
 		Assert.Contains("inactive AudioListener", p.screens[0]);
 		Assert.True(p.Shows(1, "style9") && p.Shows(1, "style7") && p.Shows(1, "style10"));
 		Assert.Contains("inactive AudioListener", p.screens[4]);
+		Assert.DoesNotContain("NullReferenceException", p.log);
 		Assert.Contains("inactive TiltPlane", p.screens[4]);
 		Assert.DoesNotContain("inactive JoystickPlane", p.screens[4]);
 		Assert.Contains("inactive JoystickPlane", p.screens[11]);
@@ -37,11 +38,12 @@ public class MenuTests
 	[Fact]
 	public void HelpShowsThePictureOfTheControlSettingAndATapClosesIt()
 	{
-		Player p = new Player().Run(Help, "click 600 300", Settings, Control, Control, SettingsBack, Help);
-		Assert.True(p.Shows(1, "texHelpJoy"));
-		Assert.False(p.Shows(2, "texHelpJoy"));
+		Player p = new Player().Run(Help, "click 600 300", Settings, Control, SettingsBack, Help);
+		// Unset, the control setting counts as tilt, as settings show it.
+		Assert.True(p.Shows(1, "texHelpTilt"));
+		Assert.False(p.Shows(2, "texHelpTilt"));
 		Assert.True(p.Shows(2, "texTitle"));
-		Assert.True(p.Shows(7, "texHelpTilt"));
+		Assert.True(p.Shows(6, "texHelpJoy"));
 	}
 
 	[Fact]
@@ -56,7 +58,7 @@ public class MenuTests
 	public void BackClosesTheOpenPanelElseTogglesTheQuitPrompt()
 	{
 		Player p = new Player().Run(Play, Back, Settings, Back, Help, Back, Back, No, Back, Yes, Play);
-		Assert.True(p.Shows(1, "texmission") && p.Shows(3, "texSetBG") && p.Shows(5, "texHelpJoy"));
+		Assert.True(p.Shows(1, "texmission") && p.Shows(3, "texSetBG") && p.Shows(5, "texHelpTilt"));
 		foreach (int i in new[] { 2, 4, 6, 8 })
 			Assert.True(p.Shows(i, "texTitle") && !p.Shows(i, "texQuit"));
 		Assert.True(p.Shows(7, "texQuit") && !p.Shows(7, "texTitle"));

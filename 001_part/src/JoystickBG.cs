@@ -10,6 +10,7 @@ public class JoystickBG : MonoBehaviour {
 	public float defaultScreenHeight = 320;
 	public float bgHeight = 100;
 	public static bool adjust = true;
+	private Vector2 offset;
 
 	/// <summary>
 	/// Scales the background to the screen, centres it on the parent's inset, then moves the
@@ -36,12 +37,14 @@ public class JoystickBG : MonoBehaviour {
 		inset.y = posY;
 		guiTexture.pixelInset = inset;
 		// The transform position is read as a fraction of the screen and moved into the pixel
-		// inset. This must run before the position is zeroed below, or the offset is lost.
-		float pixelInsetX = guiTexture.pixelInset.x-transform.position.x*Screen.width;
+		// inset. It is kept in offset, since the position is zeroed below and later calls re-centre.
+		offset.x += transform.position.x;
+		offset.y += transform.position.y;
+		float pixelInsetX = guiTexture.pixelInset.x-offset.x*Screen.width;
 		inset = guiTexture.pixelInset;
 		inset.x = pixelInsetX;
 		guiTexture.pixelInset = inset;
-		float pixelInsetY = guiTexture.pixelInset.y-transform.position.y*Screen.height;
+		float pixelInsetY = guiTexture.pixelInset.y-offset.y*Screen.height;
 		inset = guiTexture.pixelInset;
 		inset.y = pixelInsetY;
 		guiTexture.pixelInset = inset;

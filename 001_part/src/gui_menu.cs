@@ -205,9 +205,9 @@ public class gui_menu : MonoBehaviour
 			
 			if(GUI.Button(new Rect(Screen.width*0.04f ,Screen.height*0.77f,Screen.width*0.2f,Screen.width*0.2f*75/275), "",mySkin.customStyles[5]))
 			{
-				// Help shows the image for the active control scheme. Only an explicit "True"
-				// selects the tilt help.
-				if(PlayerPrefs.GetString("TiltOn") == "True")
+				// Help shows the image for the active control scheme. As in settings, an unset
+				// TiltOn counts as tilt on.
+				if(PlayerPrefs.GetString("TiltOn") == "True" || PlayerPrefs.GetString("TiltOn") == "")
 				{
 					isHelpTilt = true;
 				}

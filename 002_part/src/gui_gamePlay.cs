@@ -22,6 +22,8 @@ public class gui_gamePlay : MonoBehaviour {
 	
 	void Start () {
         Time.timeScale = 1f;
+        // Found once while still active: Find returns null for an inactive object.
+        AudioListenerObj = GameObject.Find("Example/Cameras/AudioListener");
        
        
 		 // customStyles indices 16 to 20 must match the order of styles in the assigned skin.
@@ -59,11 +61,11 @@ public class gui_gamePlay : MonoBehaviour {
 		// leaves the objects as they were.
 		if (PlayerPrefs.GetString("SoundOn") == "True")
         {
-            GameObject.Find("Example/Cameras/AudioListener").SetActive(true);
+            AudioListenerObj.SetActive(true);
         }
         if (PlayerPrefs.GetString("SoundOn") == "False")
         {
-            GameObject.Find("Example/Cameras/AudioListener").SetActive(false);
+            AudioListenerObj.SetActive(false);
         }
         if (PlayerPrefs.GetString("TiltOn") == "True")
         {
@@ -156,7 +158,6 @@ public class gui_gamePlay : MonoBehaviour {
 						manager.HideBanner();
 
                     }
-				showAd1=true;
 				if (showAd1 == true) {
 					manager.ShowHeyzapInterstitial();
 					manager.ShowBanner();
@@ -173,6 +174,11 @@ public class gui_gamePlay : MonoBehaviour {
     /// </summary>
     private void StartWait()
     {
+        // The dialogue's interstitial and banner are asked for once, when it opens.
+        if (!showDialogue)
+        {
+            showAd1 = true;
+        }
         showDialogue = true;
     }
 }

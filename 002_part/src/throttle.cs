@@ -16,6 +16,7 @@ public class Throttle : MonoBehaviour
     private Vector2 touchPos;
     private bool startSession;
     private int startSessionid;
+    private int startSessionFinger;
     private bool airTouchLock;
     public Texture joyBG;
     public Texture gearTexture;
@@ -58,6 +59,11 @@ public class Throttle : MonoBehaviour
         for (int i = 0; i < Input.touchCount; ++i)
         {
             Touch touch = Input.GetTouch(i);
+            // The list shifts when another finger lifts, so the held finger is found by its id.
+            if (startSession && touch.fingerId == startSessionFinger)
+            {
+                startSessionid = i;
+            }
             // Touch y counts from the bottom and GUI y from the top, so it is flipped before the
             // Rect test.
             touchPos = new Vector2(touch.position.x, Screen.height - touch.position.y);
@@ -67,9 +73,10 @@ public class Throttle : MonoBehaviour
                 if (touch1.phase == TouchPhase.Began)
                 {
                     startSession = true;
-                    // This stores the index into the current touch list, and later frames read the
-                    // same index.
+                    // This stores the index into the current touch list and the finger's id, by
+                    // which later frames find its index again.
                     startSessionid = i;
+                    startSessionFinger = touch1.fingerId;
                 }
             }
         }

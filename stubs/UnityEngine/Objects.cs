@@ -23,6 +23,8 @@ namespace UnityEngine
 
 		public bool activeSelf { get; private set; } = true;
 
+		public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+
 		public GameObject gameObject { get { return this; } }
 
 		public Transform transform { get { return (Transform)components[0]; } }
@@ -40,12 +42,12 @@ namespace UnityEngine
 			activeSelf = value;
 		}
 
-		// Finds an object of the loaded scene by name or by a slash path through its parents,
-		// inactive ones too.
+		// Finds an active object of the loaded scene by name or by a slash path through its parents;
+		// null when there is none, as for an inactive one.
 		public static GameObject Find(string name)
 		{
 			string[] path = name.Split('/');
-			return scene.FirstOrDefault(o => o.Matches(path, path.Length - 1));
+			return scene.FirstOrDefault(o => o.activeInHierarchy && o.Matches(path, path.Length - 1));
 		}
 
 		bool Matches(string[] path, int i)
