@@ -15,7 +15,7 @@ public class Throttle : MonoBehaviour
     private Rect defaultRect;
     private Vector2 touchPos;
     private bool startSession;
-    private int startSessionid;
+    private int startSessionIndex;
     private int startSessionFinger;
     private bool airTouchLock;
     public Texture joyBG;
@@ -62,21 +62,20 @@ public class Throttle : MonoBehaviour
             // The list shifts when another finger lifts, so the held finger is found by its id.
             if (startSession && touch.fingerId == startSessionFinger)
             {
-                startSessionid = i;
+                startSessionIndex = i;
             }
             // Touch y counts from the bottom and GUI y from the top, so it is flipped before the
             // Rect test.
             touchPos = new Vector2(touch.position.x, Screen.height - touch.position.y);
             if (gearRectTrans.Contains(touchPos))
             {
-                Touch touch1 = Input.GetTouch(i);
-                if (touch1.phase == TouchPhase.Began)
+                if (touch.phase == TouchPhase.Began)
                 {
                     startSession = true;
                     // This stores the index into the current touch list and the finger's id, by
                     // which later frames find its index again.
-                    startSessionid = i;
-                    startSessionFinger = touch1.fingerId;
+                    startSessionIndex = i;
+                    startSessionFinger = touch.fingerId;
                 }
             }
         }
@@ -87,28 +86,28 @@ public class Throttle : MonoBehaviour
                 airTouchLock = false;
             }
             // Subtracting half the knob height (0.025h) centres the knob on the finger.
-            gearY = Screen.height - Input.GetTouch(startSessionid).position.y - (Screen.height * 0.025f);
-            if (Input.GetTouch(startSessionid).position.y < (Screen.height * 0.4f) && Input.GetTouch(startSessionid).position.y > (Screen.height * 0.1f))
+            gearY = Screen.height - Input.GetTouch(startSessionIndex).position.y - (Screen.height * 0.025f);
+            if (Input.GetTouch(startSessionIndex).position.y < (Screen.height * 0.4f) && Input.GetTouch(startSessionIndex).position.y > (Screen.height * 0.1f))
             {
                 // This only applies within 0.1h to 0.4h of the bottom, so the throttle runs from
                 // -0.125h to 0.175h. With height 1000, a touch at 275 gives 0.
-                position.y = (Screen.height * 0.275f - Input.GetTouch(startSessionid).position.y);
+                position.y = (Screen.height * 0.275f - Input.GetTouch(startSessionIndex).position.y);
             }
             
             gearRect = new Rect(Screen.width * 0.8f, gearY, Screen.width * 0.15f, Screen.height * 0.05f);
             gearRectTrans = new Rect(Screen.width * 0.8f, gearY - (Screen.height * 0.025f), Screen.width * 0.15f, Screen.height * 0.1f);
             // Outside the band the knob snaps to the track ends, 0.6h or 0.85h from the top,
             // matching the 0.6h to 0.9h background.
-            if (Input.GetTouch(startSessionid).position.y > (Screen.height * 0.4f))
+            if (Input.GetTouch(startSessionIndex).position.y > (Screen.height * 0.4f))
             {
                 gearY = Screen.height * 0.6f;
             }
-            else if (Input.GetTouch(startSessionid).position.y < (Screen.height * 0.1f))
+            else if (Input.GetTouch(startSessionIndex).position.y < (Screen.height * 0.1f))
             {
                 gearY = Screen.height * 0.85f;
 
             }
-            if (Input.GetTouch(startSessionid).phase == TouchPhase.Ended)
+            if (Input.GetTouch(startSessionIndex).phase == TouchPhase.Ended)
             {
                 startSession = false;
             }
