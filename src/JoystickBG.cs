@@ -18,43 +18,35 @@ public class JoystickBG : MonoBehaviour {
 	/// screen, the inset becomes 200 by 200.
 	/// </summary>
 	public virtual void AdjustBG() {
-		float bgHeightNew = bgHeight*Screen.height/defaultScreenHeight;
 		Rect inset = guiTexture.pixelInset;
-		inset.width = bgHeightNew;
+		inset.width = bgHeight*Screen.height/defaultScreenHeight;
 		guiTexture.pixelInset = inset;
-		float pixelInsetHeightNew = bgHeight*Screen.height/defaultScreenHeight;
 		inset = guiTexture.pixelInset;
-		inset.height = pixelInsetHeightNew;
+		inset.height = bgHeight*Screen.height/defaultScreenHeight;
 		guiTexture.pixelInset = inset;
 		// Centres this inset on the parent's inset. Both axes use widths, which match the heights
 		// because both sides are set to the same size.
-		float posX = -((guiTexture.pixelInset.width-transform.parent.guiTexture.pixelInset.width)/2-transform.parent.guiTexture.pixelInset.x);
 		inset = guiTexture.pixelInset;
-		inset.x = posX;
+		inset.x = -((guiTexture.pixelInset.width-transform.parent.guiTexture.pixelInset.width)/2-transform.parent.guiTexture.pixelInset.x);
 		guiTexture.pixelInset = inset;
-		float posY = -((guiTexture.pixelInset.width-transform.parent.guiTexture.pixelInset.width)/2-transform.parent.guiTexture.pixelInset.y);
 		inset = guiTexture.pixelInset;
-		inset.y = posY;
+		inset.y = -((guiTexture.pixelInset.width-transform.parent.guiTexture.pixelInset.width)/2-transform.parent.guiTexture.pixelInset.y);
 		guiTexture.pixelInset = inset;
 		// The transform position is read as a fraction of the screen and moved into the pixel
 		// inset. It is kept in offset, since the position is zeroed below and later calls re-centre.
 		offset.x += transform.position.x;
 		offset.y += transform.position.y;
-		float pixelInsetX = guiTexture.pixelInset.x-offset.x*Screen.width;
 		inset = guiTexture.pixelInset;
-		inset.x = pixelInsetX;
+		inset.x = guiTexture.pixelInset.x-offset.x*Screen.width;
 		guiTexture.pixelInset = inset;
-		float pixelInsetY = guiTexture.pixelInset.y-offset.y*Screen.height;
 		inset = guiTexture.pixelInset;
-		inset.y = pixelInsetY;
+		inset.y = guiTexture.pixelInset.y-offset.y*Screen.height;
 		guiTexture.pixelInset = inset;
-		float newPosX = 0;
 		Vector3 positionX = transform.position;
-		positionX.x = newPosX;
+		positionX.x = 0;
 		transform.position = positionX;
-		float newPosY = 0;
 		Vector3 positionY = transform.position;
-		positionY.y = newPosY;
+		positionY.y = 0;
 		transform.position = positionY;
 		// adjust is static, so the first call turns FixedUpdate adjustment off for every instance.
 		adjust = false;
