@@ -149,19 +149,19 @@ public class gui_menu : MonoBehaviour
 		// Applied every frame, so a toggle in settings takes effect at once.
 		if(PlayerPrefs.GetString("MusicOn") == "True")
 		{		
-			MenuAudio.audio.mute = false;
+			MenuAudio.mute = false;
 		}
 		
 		if(PlayerPrefs.GetString("MusicOn") == "False"){
-			MenuAudio.audio.mute=true;
+			MenuAudio.mute=true;
 		}
 	
 		if(PlayerPrefs.GetString("SoundOn") == "True"){
-			AudioListenerObj.gameObject.SetActive(true);
+			AudioListenerObj.SetActive(true);
 		}
 		
 		if(PlayerPrefs.GetString("SoundOn") == "False"){
-			AudioListenerObj.gameObject.SetActive(false);
+			AudioListenerObj.SetActive(false);
 		}
 	}
 

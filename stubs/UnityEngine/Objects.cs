@@ -25,8 +25,6 @@ namespace UnityEngine
 
 		public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
-		public GameObject gameObject { get { return this; } }
-
 		public Transform transform { get { return (Transform)components[0]; } }
 
 		public T AddComponent<T>() where T : Component, new()
@@ -66,8 +64,6 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-
-		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
 		public T GetComponent<T>()
 		{
