@@ -75,7 +75,7 @@ public class gui_menu : MonoBehaviour
 	{
 		Time.timeScale = 1;
 		
-		MenuAudio = (AudioSource)GetComponent("AudioSource");
+		MenuAudio = GetComponent<AudioSource>();
 		
 		// A missing or unknown value is stored as "True", so music and sound default to on.
 		if(PlayerPrefs.GetString("MusicOn")=="False")

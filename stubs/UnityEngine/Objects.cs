@@ -69,11 +69,6 @@ namespace UnityEngine
 		{
 			return gameObject.components.OfType<T>().FirstOrDefault();
 		}
-
-		public Component GetComponent(string type)
-		{
-			return gameObject.components.FirstOrDefault(c => c.GetType().Name == type);
-		}
 	}
 
 	public class MonoBehaviour : Component
